@@ -1,0 +1,4 @@
+public class GenerateStage
+{
+	public static bool chickNonExist;
+}

@@ -1,0 +1,4 @@
+public class Lifes
+{
+	public static int goofylifes;
+}

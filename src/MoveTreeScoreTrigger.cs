@@ -1,0 +1,4 @@
+public class MoveTreeScoreTrigger
+{
+	public static float speedObject;
+}
